@@ -1,0 +1,8 @@
+using System.Text.Json;
+
+namespace GarsaNex.Util.Wow.Message.WowMarkdown.Models;
+
+public class MarkdownBlankRow : MarkdownContent
+{
+    public override string ToString() => "";
+}
