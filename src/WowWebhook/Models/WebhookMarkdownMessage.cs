@@ -13,6 +13,7 @@ public class WebhookMarkdownMessage : WebhookMessage
     {
         return JsonHelper.Serialize(new
         {
+            msgtype = "markdown",
             markdown = new
             {
                 content = string.Join("\n", Items.Select(x => x.ToString()))
