@@ -9,6 +9,8 @@ public static class WowWebhookHelper
 {
     private static readonly HttpClient Client = new();
 
+    public static string BaseAddress { get; set; } = "https://qyapi.weixin.qq.com";
+
     public static async Task SendAsync(
         string botKey,
         Models.WebhookMessage message,
@@ -20,7 +22,7 @@ public static class WowWebhookHelper
             "application/json");
 
         using var response = await Client.PostAsync(
-            $"https://qyapi.weixin.qq.com/cgi-bin/webhook/send?key={botKey}",
+            $"{BaseAddress}/cgi-bin/webhook/send?key={botKey}",
             content,
             ct).ConfigureAwait(false);
 
