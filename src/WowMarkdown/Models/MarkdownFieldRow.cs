@@ -37,8 +37,8 @@ public class MarkdownFieldRow : MarkdownContent
 
     public MarkdownFieldRow(MarkdownTextColor color, string title, string text, bool quote = false, bool bold = false)
     {
-        this.Color = color;
-        this.Title = title;
+        Color = color;
+        Title = title;
         Text = text;
         Quote = quote;
         Bold = bold;
