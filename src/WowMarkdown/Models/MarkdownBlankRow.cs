@@ -1,5 +1,3 @@
-using System.Text.Json;
-
 namespace GarsaNex.Util.Wow.Message.WowMarkdown.Models;
 
 public class MarkdownBlankRow : MarkdownContent

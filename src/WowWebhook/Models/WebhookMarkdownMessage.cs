@@ -1,4 +1,3 @@
-using System.Text.Json;
 using GarsaNex.Util.Wow.Message.WowMarkdown.Models;
 
 namespace GarsaNex.Util.Wow.Message.WowWebhook.Models;
